@@ -11,7 +11,6 @@ using MireRix.Demo.Views;
 
 namespace MireRix.Demo
 {
-    [XamlFilePath("App.xaml")]
     [System.Diagnostics.CodeAnalysis.SuppressMessage("Globalization", "CA1303:Do not pass literals as localized parameters", Justification = "<Pending>")]
     public partial class App : Xamarin.Forms.Application
     {

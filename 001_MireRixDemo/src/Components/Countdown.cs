@@ -43,7 +43,7 @@ namespace MireRix.Demo.Components
 
             // Repeat is checked before updateSecond at each cycle end, so 3, 2 and 1 each show for
             // one 1000 ms cycle before finishing.
-            animation.Commit(this, $"CountdownAnimation", length: 1000, easing: Easing.SinOut, callback: updateSecond, repeat: () => Convert.ToInt32(NumberControl.Text) > 1);
+            animation.Commit(this, $"CountdownAnimation", length: 1000, easing: Easing.SinOut, finished: updateSecond, repeat: () => Convert.ToInt32(NumberControl.Text) > 1);
         }
     }
 }

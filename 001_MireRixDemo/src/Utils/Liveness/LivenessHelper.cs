@@ -4,7 +4,7 @@ namespace MireRix.Demo.Utils.Liveness
 {
     /// <summary>
     /// Maps liveness codes to prompts, status texts and action kinds. All codes come from
-    /// global::Liveness.LivenessConstants.
+    /// global::BR.Com.Rentarel.Liveness_lib.LivenessConstants (003).
     /// </summary>
     public static class LivenessHelper
     {
@@ -12,11 +12,11 @@ namespace MireRix.Demo.Utils.Liveness
         /// Each predicate is true only for an exact match with one constant. Any other code,
         /// including an unknown one, gives false.
         /// </summary>
-        public static bool CommandSuccessfullyPerformed(int c) => c == global::Liveness.LivenessConstants.COMMAND_OK;
-        public static bool CommandNotPerformed(int c) => c == global::Liveness.LivenessConstants.COMMAND_WRONG_ACTION;
-        public static bool LivenessSuccessed(int c) => c == global::Liveness.LivenessConstants.STATUS_SUCCESS;
-        public static bool LivenessFailed(int c) => c == global::Liveness.LivenessConstants.STATUS_FAIL;
-        public static bool TimeFinish(int c) => c == global::Liveness.LivenessConstants.COMMAND_TIMEOUT;
+        public static bool CommandSuccessfullyPerformed(int c) => c == global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.CommandOk;
+        public static bool CommandNotPerformed(int c) => c == global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.CommandWrongAction;
+        public static bool LivenessSuccessed(int c) => c == global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.StatusSuccess;
+        public static bool LivenessFailed(int c) => c == global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.StatusFail;
+        public static bool TimeFinish(int c) => c == global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.CommandTimeout;
 
         /// <summary>
         /// Shared, mutable static maps. Indexing with an unlisted code throws KeyNotFoundException.
@@ -25,15 +25,15 @@ namespace MireRix.Demo.Utils.Liveness
         /// </summary>
         public static Dictionary<int, string> Actions = new Dictionary<int, string>()
         {
-            { global::Liveness.LivenessConstants.ACTION_EYES_CLOSED, "Procure não fechar os olhos" },
-            { global::Liveness.LivenessConstants.ACTION_LEFT_EYE_CLOSED, "Procure não fechar o olho esquerdo" },
-            { global::Liveness.LivenessConstants.ACTION_RIGHT_EYE_CLOSED, "Procure não fechar o olho direito" },
-            { global::Liveness.LivenessConstants.ACTION_LOOK_UP, "Cabeça inclinada para cima" },
-            { global::Liveness.LivenessConstants.ACTION_LOOK_DOWN, "Cabeça inclinada para baixo" },
-            { global::Liveness.LivenessConstants.ACTION_LOOK_RIGHT, "Cabeça virada para direita" },
-            { global::Liveness.LivenessConstants.ACTION_LOOK_LEFT, "Cabeça inclinada para esquerda" },
-            { global::Liveness.LivenessConstants.ACTION_MOUTH_OPEN, "Feche a boca" },
-            { global::Liveness.LivenessConstants.ACTION_IDLE, "Idle" }
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.ActionEyesClosed, "Procure não fechar os olhos" },
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.ActionLeftEyeClosed, "Procure não fechar o olho esquerdo" },
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.ActionRightEyeClosed, "Procure não fechar o olho direito" },
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.ActionLookUp, "Cabeça inclinada para cima" },
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.ActionLookDown, "Cabeça inclinada para baixo" },
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.ActionLookRight, "Cabeça virada para direita" },
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.ActionLookLeft, "Cabeça inclinada para esquerda" },
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.ActionMouthOpen, "Feche a boca" },
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.ActionIdle, "Idle" }
         };
 
         /// <summary>
@@ -41,34 +41,34 @@ namespace MireRix.Demo.Utils.Liveness
         /// </summary>
         public static Dictionary<int, string> States = new Dictionary<int, string>()
         {
-            { global::Liveness.LivenessConstants.STATUS_STOPPED, "Teste de vivacidade parado" },
-            { global::Liveness.LivenessConstants.STATUS_PROCESSING, "Processando vivacidade" },
-            { global::Liveness.LivenessConstants.STATUS_FAIL, "O teste de vivacidade falhou" },
-            { global::Liveness.LivenessConstants.STATUS_SUCCESS, "Vivacidade verificada com sucesso" }
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.StatusStopped, "Teste de vivacidade parado" },
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.StatusProcessing, "Processando vivacidade" },
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.StatusFail, "O teste de vivacidade falhou" },
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.StatusSuccess, "Vivacidade verificada com sucesso" }
         };
 
         /// <summary>
-        /// COMMAND_TIMEOUT and COMMAND_OK also have the predicates above. A code missing here has
+        /// CommandTimeout and CommandOk also have the predicates above. A code missing here has
         /// no LivenessActionEnum counterpart.
         /// </summary>
         public static Dictionary<int, LivenessActionEnum> Commands =
             new Dictionary<int, LivenessActionEnum>()
         {
-            { global::Liveness.LivenessConstants.COMMAND_FACE_NOT_FOUND, LivenessActionEnum.FaceNotFound},
-            { global::Liveness.LivenessConstants.COMMAND_TIMEOUT, LivenessActionEnum.TimeFinish},
-            { global::Liveness.LivenessConstants.COMMAND_STILL, LivenessActionEnum.CenterFace},
-            { global::Liveness.LivenessConstants.COMMAND_FACE_TOO_FAR, LivenessActionEnum.FaceTooFar},
-            { global::Liveness.LivenessConstants.COMMAND_BLINK, LivenessActionEnum.Blink},
-            { global::Liveness.LivenessConstants.COMMAND_CLOSE_EYES, LivenessActionEnum.CloseEyes},
-            { global::Liveness.LivenessConstants.COMMAND_LEFT_EYE, LivenessActionEnum.CloseLeftEye},
-            { global::Liveness.LivenessConstants.COMMAND_RIGHT_EYE, LivenessActionEnum.CloseRightEye},
-            { global::Liveness.LivenessConstants.COMMAND_LOOK_UP, LivenessActionEnum.LookUp},
-            { global::Liveness.LivenessConstants.COMMAND_LOOK_DOWN, LivenessActionEnum.LookDown},
-            { global::Liveness.LivenessConstants.COMMAND_LOOK_RIGHT, LivenessActionEnum.LookRight},
-            { global::Liveness.LivenessConstants.COMMAND_LOOK_LEFT, LivenessActionEnum.LookLeft},
-            { global::Liveness.LivenessConstants.COMMAND_MOUTH_OPEN, LivenessActionEnum.OpenMonth},
-            { global::Liveness.LivenessConstants.COMMAND_WRONG_ACTION, LivenessActionEnum.WrongAction},
-            { global::Liveness.LivenessConstants.COMMAND_OK, LivenessActionEnum.ActionSuccess }
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.CommandFaceNotFound, LivenessActionEnum.FaceNotFound},
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.CommandTimeout, LivenessActionEnum.TimeFinish},
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.CommandStill, LivenessActionEnum.CenterFace},
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.CommandFaceTooFar, LivenessActionEnum.FaceTooFar},
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.CommandBlink, LivenessActionEnum.Blink},
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.CommandCloseEyes, LivenessActionEnum.CloseEyes},
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.CommandLeftEye, LivenessActionEnum.CloseLeftEye},
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.CommandRightEye, LivenessActionEnum.CloseRightEye},
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.CommandLookUp, LivenessActionEnum.LookUp},
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.CommandLookDown, LivenessActionEnum.LookDown},
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.CommandLookRight, LivenessActionEnum.LookRight},
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.CommandLookLeft, LivenessActionEnum.LookLeft},
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.CommandMouthOpen, LivenessActionEnum.OpenMonth},
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.CommandWrongAction, LivenessActionEnum.WrongAction},
+            { global::BR.Com.Rentarel.Liveness_lib.LivenessConstants.CommandOk, LivenessActionEnum.ActionSuccess }
         };
     }
 }

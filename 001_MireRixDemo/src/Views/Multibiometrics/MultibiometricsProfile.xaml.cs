@@ -13,6 +13,7 @@ namespace MireRix.Demo.Views.Multibiometrics
 		public MultibiometricsProfile(UserDTO selectedUser)
 		{
 			InitializeComponent();
+			IdentifiedList.ItemTemplate = CreateMatchTemplate();
 
 			// Must run after InitializeComponent, since RatingModal is a XAML-named element and is
 			// only assigned once the markup has loaded.

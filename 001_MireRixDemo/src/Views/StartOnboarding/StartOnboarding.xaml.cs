@@ -86,7 +86,7 @@ namespace MireRix.Demo.Views.StartOnboarding
                 typeof(MultibiometricsView),
                 typeof(MultibiometricsView),
                 typeof(QualityMainView),
-                typeof(CreditCardMainView),
+                typeof(DriverLicenseMainView),
                 typeof(MultibiometricsView)
             };
 

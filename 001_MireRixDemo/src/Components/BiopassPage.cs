@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace MireRix.Demo.Components
+{
+    /// <summary>
+    /// Root of the sections that MainView swaps in and out of its content grid.
+    /// </summary>
+    public class BiopassPage : ContentView
+    {
+    }
+}

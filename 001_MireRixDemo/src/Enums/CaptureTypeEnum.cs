@@ -1,0 +1,8 @@
+namespace MireRix.Demo.Enums
+{
+    public enum CaptureTypeEnum
+    {
+        Face,
+        Finger
+    }
+}

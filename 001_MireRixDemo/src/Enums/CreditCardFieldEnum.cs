@@ -1,0 +1,9 @@
+namespace MireRix.Demo.Enums
+{
+    public enum CreditCardFieldEnum
+    {
+        CardNumber,
+        OwnerName,
+        ExpirationDate
+    }
+}

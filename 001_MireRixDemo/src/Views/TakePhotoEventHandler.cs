@@ -1,0 +1,4 @@
+namespace MireRix.Demo.Views
+{
+    public delegate void TakePhotoEventHandler(object sender, CameraEventArgs e);
+}
