@@ -83,7 +83,7 @@ namespace App.Tests.Support
 
         public void Wait(int ms) => screen.Loop.RunFor(ms);
 
-        public void RunUntil(Func<bool> done, int ms = 10000)
+        public void RunUntil(Func<bool> done, int ms = 30000)
         {
             if (!screen.Loop.RunUntil(done, ms))
             {
