@@ -14,7 +14,7 @@ namespace BiopassServer
         public static object Check(byte[] image)
         {
             using var original = Picture.Decode(image) ?? throw new RefusedException(Picture.NoTemplate);
-            using var bitmap = Picture.Decode(image, Side, Side);
+            using var bitmap = original.Resize(new SKImageInfo(Side, Side), SKFilterQuality.Medium);
             var whole = Area(bitmap, 0, 0, 100, 100);
             var left = Area(bitmap, 0, 0, 10, 100);
             var right = Area(bitmap, 90, 0, 100, 100);

@@ -16,12 +16,15 @@ namespace BiopassServer
         /// </summary>
         public static SKBitmap Decode(byte[] image, int width = 0, int height = 0)
         {
-            using var bitmap = image == null ? null : SKBitmap.Decode(image);
-            if (bitmap == null)
+            var bitmap = image == null ? null : SKBitmap.Decode(image);
+            if (bitmap == null || (width <= 0 && height <= 0))
             {
-                return null;
+                return bitmap;
             }
-            return bitmap.Resize(new SKImageInfo(width > 0 ? width : bitmap.Width, height > 0 ? height : bitmap.Height), SKFilterQuality.Medium);
+            using (bitmap)
+            {
+                return bitmap.Resize(new SKImageInfo(width > 0 ? width : bitmap.Width, height > 0 ? height : bitmap.Height), SKFilterQuality.Medium);
+            }
         }
 
         public static double Luminance(SKColor c) => 0.299 * c.Red + 0.587 * c.Green + 0.114 * c.Blue;
