@@ -74,8 +74,9 @@ namespace MireRix.FormsHost
                 List<Timer> due;
                 lock (gate)
                 {
-                    due = timers.FindAll(t => t.Due <= NowMs);
-                    timers.RemoveAll(t => t.Due <= NowMs);
+                    var now = NowMs;
+                    due = timers.FindAll(t => t.Due <= now);
+                    timers.RemoveAll(t => t.Due <= now);
                 }
                 foreach (var timer in due)
                 {
