@@ -18,10 +18,14 @@ namespace BiopassServer
         /// </summary>
         public static IDisposable StartFromSettings()
         {
-            var port = int.Parse(Environment.GetEnvironmentVariable("MIRERIX_SERVER_PORT") ?? "5080");
             var keys = (Environment.GetEnvironmentVariable("MIRERIX_API_KEYS") ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
-            return Start(port, keys);
+            return Start(SettingsPort, keys);
         }
+
+        /// <summary>
+        /// The port of the MIRERIX_SERVER_PORT setting (default 5080).
+        /// </summary>
+        public static int SettingsPort => int.Parse(Environment.GetEnvironmentVariable("MIRERIX_SERVER_PORT") ?? "5080");
 
         /// <summary>
         /// Listens on http://127.0.0.1:port/ once this returns; Dispose stops it.

@@ -9,11 +9,10 @@ using MireRix.FormsHost;
 
 // The server's host would keep Ctrl+C for itself; here it ends the program as on any console.
 Console.CancelKeyPress += (s, e) => Environment.Exit(130);
-var port = Environment.GetEnvironmentVariable("MIRERIX_SERVER_PORT") ?? "5080";
 using var server = BiopassServer.ServerHost.StartFromSettings();
 if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("MIRERIX_SERVER_URL")))
 {
-    Environment.SetEnvironmentVariable("MIRERIX_SERVER_URL", $"http://127.0.0.1:{port}/");
+    Environment.SetEnvironmentVariable("MIRERIX_SERVER_URL", $"http://127.0.0.1:{BiopassServer.ServerHost.SettingsPort}/");
 }
 
 var screen = HeadlessForms.Start(() => new MireRix.Demo.App());
