@@ -137,6 +137,33 @@ namespace App.Tests.Web
         }
 
         [Fact]
+        public void ACardTappedAfterAFaceIsAddedIsCompared()
+        {
+            using var app = AppDriver.Start(AppDriver.TestKey, NewClient());
+            var finger = Face(3);
+            app.Seed("Ana", Face(1));
+            app.Seed("Carla", null, finger);
+            app.Tap("Carla");
+            var model = app.Model<MultibiometricViewModel>();
+            model.Login(new[] { Bytes(Face(0)), Bytes(finger) }, MireRix.Demo.Enums.LoginTypeEnum.Finger);
+            app.RunUntil(() => model.Logged);
+            foreach (var (photo, answer) in new[] { (Blank(), "Opss"), (Face(1), "Foto adicionada") })
+            {
+                app.Tap("Ana");
+                app.Tap(AppStrings.DefaultsVerify);
+                app.RunUntil(() => app.Screen.Contains("Adicione uma foto"));
+                app.Tap(AppStrings.DefaultsContinue);
+                app.TakePhoto(photo);
+                app.RunUntil(() => app.Screen.Contains(answer));
+                app.Tap("Ok");
+                app.RunUntil(() => !model.Identifying);
+            }
+            app.Tap("Ana");
+            app.Tap(AppStrings.DefaultsVerify);
+            app.RunUntil(() => model.VerifyDialogOpened);
+        }
+
+        [Fact]
         public void VerifyByNameReportsFaceAndFingers()
         {
             using var app = AppDriver.Start(AppDriver.TestKey, NewClient());
