@@ -11,8 +11,12 @@ namespace MireRix.Demo.DTOs
         public string Id { get; set; }
         public string Name { get; set; }
         public string ClientId { get; set; }
-        public byte[] Face { get; set; }
-        public IEnumerable<byte[]> Fingers { get; set; }
+
+        private byte[] face;
+        public byte[] Face { get => face; set => SetProperty(ref face, value); }
+
+        private IEnumerable<byte[]> fingers;
+        public IEnumerable<byte[]> Fingers { get => fingers; set => SetProperty(ref fingers, value); }
 
         private bool selected;
         public bool Selected { get => selected; set => SetProperty(ref selected, value); }

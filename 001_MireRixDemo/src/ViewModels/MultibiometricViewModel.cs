@@ -227,7 +227,7 @@ namespace MireRix.Demo.ViewModels
                 Device.BeginInvokeOnMainThread(async () =>
                 {
                     await App.GlobalNavigation.PopAsync();
-                    FingersToIdentify = pictures;
+                    FingersToIdentify = pictures.Skip(1).ToList();
                 });
             }));
         }

@@ -20,12 +20,16 @@ namespace App.Tests.Biometrics
                 canvas.DrawRect(Part(face, 0.3f, 0.65f, 0.7f, 0.85f), dark);
         });
 
-        /// <summary>Four white fingers on black, at a distance the capture accepts.</summary>
+        /// <summary>Four white fingers on black, at a distance the capture accepts; each finger has a light grey
+        /// band at its own height, so the fingers differ from each other.</summary>
         public static string Hand() => WebKit.Picture(300, 300, canvas =>
         {
             canvas.Clear(SKColors.Black);
             for (int i = 0; i < 4; i++)
+            {
                 canvas.DrawRect(new SKRect(60 + i * 50, 60, 90 + i * 50, 240), new SKPaint { Color = SKColors.White });
+                canvas.DrawRect(new SKRect(60 + i * 50, 80 + i * 40, 90 + i * 50, 110 + i * 40), new SKPaint { Color = new SKColor(170, 170, 170) });
+            }
         });
 
         static SKRect Part(SKRect r, float x0, float y0, float x1, float y1) =>

@@ -1,4 +1,5 @@
 using System.Linq;
+using App.Tests.Biometrics;
 using App.Tests.Support;
 using BiopassServer;
 using MireRix.Demo.Components;
@@ -106,6 +107,33 @@ namespace App.Tests.Web
         }
 
         [Fact]
+        public void IdentifyByFingersListsTheProfileEnrolledWithThoseFingers()
+        {
+            using var app = AppDriver.Start(AppDriver.TestKey, NewClient());
+            Preferences.Set("SkipTouchlessTutorial", true);
+            app.Tap(AppStrings.MultibiometricsNewProfile);
+            app.Camera(Pictures.Hand());
+            app.Tap("Adicionar digitais");
+            app.Tap("Skip");
+            app.Tap("Continue");
+            app.RunUntil(() => app.Screen.Contains("[Adicionado]"));
+            app.Tap(AppStrings.MultibiometricsNewProfileFaceButton);
+            app.TakePhoto(Face(1));
+            app.Type(AppStrings.MultibiometricsNewProfileNamePlaceholder, "Alice");
+            app.Tap(AppStrings.MultibiometricsNewProfileSave);
+            app.RunUntil(() => app.CurrentPage is MainView && app.Screen.Contains("Alice"));
+            app.Tap("Alice");
+            var model = app.SignIn(Face(1));
+            app.Tap(AppStrings.DefaultsIdentify);
+            app.Camera(Pictures.Hand());
+            app.Tap("IdentifyFingerButton");
+            app.RunUntil(() => model.FingersToIdentify != null);
+            app.Tap("IdentifyButton");
+            app.RunUntil(() => model.IdentifyDialogOpened);
+            Assert.Equal("Alice", Assert.Single(model.IdentifiedUsers).CustomID);
+        }
+
+        [Fact]
         public void CompareWithASelectedProfile()
         {
             using var app = AppDriver.Start(AppDriver.TestKey, NewClient());
@@ -134,6 +162,29 @@ namespace App.Tests.Web
             app.RunUntil(() => app.Screen.Contains("Foto adicionada"));
             Assert.NotNull(new UsersRepository().GetUsers(Preferences.Get("ClientId", "")).Single().Face);
             Assert.NotNull(Store.Find(Preferences.Get("ClientId", ""), "Ana").Face);
+        }
+
+        [Fact]
+        public void FingersAddedFromTheCompareAlertShowInTheVerifyDialog()
+        {
+            using var app = AppDriver.Start(AppDriver.TestKey, NewClient());
+            Preferences.Set("SkipTouchlessTutorial", true);
+            app.Seed("Alice", Face(1), Face(3));
+            app.Seed("Bruno", Face(2));
+            app.Tap("Bruno");
+            var model = app.SignIn(Face(2));
+            app.Tap("Alice");
+            app.Tap(AppStrings.DefaultsVerify);
+            app.RunUntil(() => app.Screen.Contains("Adicione sua digital"));
+            app.Camera(Pictures.Hand());
+            app.Tap(AppStrings.DefaultsContinue);
+            app.RunUntil(() => app.Screen.Contains("Suas digitais foram adicionadas"));
+            app.Tap("Ok");
+            app.RunUntil(() => !model.Identifying);
+            app.Tap("Alice");
+            app.Tap(AppStrings.DefaultsVerify);
+            app.RunUntil(() => model.VerifyDialogOpened);
+            Assert.Contains(AppStrings.DefaultsFingerprint, app.Screen);
         }
 
         [Fact]
