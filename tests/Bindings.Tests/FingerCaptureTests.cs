@@ -87,6 +87,24 @@ namespace Bindings.Tests
             Assert.Equal(new[] { "INITIAL", "NOTHING_DETECT", "CAPTURING" }, listener.States);
         }
 
+        class ExplainingFragment : RightCaptureFragment
+        {
+            protected override string GetMessage(FingerEngine.E_TouchlessFingerState state) => state.Name() + ": " + base.GetMessage(state);
+
+            public string Shown => MTextView.Text;
+        }
+
+        [Fact]
+        public void FragmentShowsTheMessageOfASubclassOverride()
+        {
+            PointCameraAtBars(-1, 0);
+            using var fragment = new ExplainingFragment();
+
+            fragment.RestartCameraSource();
+
+            Assert.Equal("NOTHING_DETECT: Nenhum dedo detectado", fragment.Shown);
+        }
+
         [Fact]
         public void CancelButtonStopsTheCaptureThroughTheEvents()
         {

@@ -327,7 +327,7 @@ namespace StandIn.Jni.Replacements
         const string Fragment = "br/com/rentarel/captureexample/ui/fragment/";
         const string StateClass = Engine + "FingerEngine$E_TouchlessFingerState";
         internal const string OnStatusChanged = "onStatusChanged.(L" + StateClass + ";)V";
-        internal const string GetMessage = "GetMessage.(L" + StateClass + ";)Ljava/lang/String;";
+        internal const string GetMessage = "getMessage.(L" + StateClass + ";)Ljava/lang/String;";
 
         public static void Register()
         {

@@ -231,12 +231,12 @@ namespace BR.Com.Rentarel.Captureexample.UI.Fragment
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='br.com.rentarel.captureexample.ui.fragment']/class[@name='CaptureFragment']/method[@name='getMessage' and count(parameter)=1 and parameter[1][@type='br.com.rentarel.captureexample.engine.FingerEngine.E_TouchlessFingerState']]"
-		[Register ("GetMessage", "(Lbr/com/rentarel/captureexample/engine/FingerEngine$E_TouchlessFingerState;)Ljava/lang/String;", "GetGetMessage_Lbr_com_rentarel_captureexample_engine_FingerEngine_E_TouchlessFingerState_Handler")]
+		[Register ("getMessage", "(Lbr/com/rentarel/captureexample/engine/FingerEngine$E_TouchlessFingerState;)Ljava/lang/String;", "GetGetMessage_Lbr_com_rentarel_captureexample_engine_FingerEngine_E_TouchlessFingerState_Handler")]
 		protected virtual unsafe string GetMessage (global::BR.Com.Rentarel.Captureexample.Engine.FingerEngine.E_TouchlessFingerState state)
 		{
 			// The key is the Java method name followed by its JNI signature. Both must match the
 			// Java class exactly.
-			const string __id = "GetMessage.(Lbr/com/rentarel/captureexample/engine/FingerEngine$E_TouchlessFingerState;)Ljava/lang/String;";
+			const string __id = "getMessage.(Lbr/com/rentarel/captureexample/engine/FingerEngine$E_TouchlessFingerState;)Ljava/lang/String;";
 			// The argument block lives on the stack and is valid only for the duration of this
 			// call.
 			var __args = stackalloc JniArgumentValue [1];
