@@ -74,13 +74,16 @@ namespace Plugin.Media.Abstractions
     {
     }
 
-    public class MediaFile
+    public class MediaFile : IDisposable
     {
-        readonly byte[] bytes;
+        byte[] bytes;
 
         public MediaFile(byte[] bytes) => this.bytes = bytes;
 
-        public Stream GetStream() => new MemoryStream(bytes, false);
+        public Stream GetStream() => new MemoryStream(bytes ?? throw new ObjectDisposedException(nameof(MediaFile)), false);
+
+        /// <summary>Lets go of the photo; GetStream then throws.</summary>
+        public void Dispose() => bytes = null;
     }
 
     public class MediaPermissionException : Exception

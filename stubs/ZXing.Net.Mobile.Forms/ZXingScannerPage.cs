@@ -1,6 +1,7 @@
 // Stand-in for ZXing.Net.Mobile.Forms' scanner page: while it is shown it reads the picture that the
 // stand-in camera sees (when it appears and whenever the camera is pointed elsewhere), decodes it with
-// ZXing.Net and raises OnScanResult off the main thread when a code is found.
+// ZXing.Net and raises OnScanResult off the main thread when a code is found. Pictures are read one after
+// another, as a camera's frames are, and none is read while IsScanning is false.
 using System;
 using System.Linq;
 using System.Threading.Tasks;
@@ -22,6 +23,8 @@ namespace ZXing.Net.Mobile.Forms
 
     public class ZXingScannerPage : ContentPage
     {
+        readonly object frames = new object();
+
         public ZXingScannerPage(MobileBarcodeScanningOptions options, View customOverlay)
         {
             Content = customOverlay;
@@ -29,9 +32,12 @@ namespace ZXing.Net.Mobile.Forms
 
         public event ScanResultDelegate OnScanResult;
 
+        public bool IsScanning { get; set; }
+
         protected override void OnAppearing()
         {
             base.OnAppearing();
+            IsScanning = true;
             StandInCamera.PictureChanged += Scan;
             Scan(null, EventArgs.Empty);
         }
@@ -39,6 +45,7 @@ namespace ZXing.Net.Mobile.Forms
         protected override void OnDisappearing()
         {
             StandInCamera.PictureChanged -= Scan;
+            IsScanning = false;
             base.OnDisappearing();
         }
 
@@ -47,10 +54,13 @@ namespace ZXing.Net.Mobile.Forms
             var picture = StandInCamera.TakePicture();
             Task.Run(() =>
             {
-                var result = Decode(picture);
-                if (result != null)
+                lock (frames)
                 {
-                    OnScanResult?.Invoke(result);
+                    var result = IsScanning ? Decode(picture) : null;
+                    if (result != null)
+                    {
+                        OnScanResult?.Invoke(result);
+                    }
                 }
             });
         }

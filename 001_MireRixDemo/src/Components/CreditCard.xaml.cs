@@ -183,10 +183,11 @@ namespace MireRix.Demo.Components
 
          // The patterns have no end anchor, so they test a prefix and a minimum digit count.
          // Longer input still matches.
+         // Elo comes first: some of its prefixes start with 4 and would be taken for Visa.
+         flags.Add(new Tuple<string, string>("Elo", @"^((((636368)|(438935)|(504175)|(451416)|(636297)|(506699)|(636369)|(627780))\d{0,10})|((5067)|(4576)|(4011))\d{0,12})"));
          flags.Add(new Tuple<string, string>("Visa", "^4[0-9]{12}(?:[0-9]{3})"));
          flags.Add(new Tuple<string, string>("Mastercard", "^5[1-5][0-9]{14}"));
          flags.Add(new Tuple<string, string>("Hipercard", @"^(606282\d{10}(\d{3})?)|(3841\d{15})"));
-         flags.Add(new Tuple<string, string>("Elo", @"^((((636368)|(438935)|(504175)|(451416)|(636297)|(506699)|(636369)|(627780))\d{0,10})|((5067)|(4576)|(4011))\d{0,12})"));
 
          // The first matching brand wins, so list order decides which brand is shown when prefixes
          // overlap.

@@ -28,6 +28,8 @@ namespace MireRix.Demo.Components
 
         public event EventHandler<PictureSelectedEventArgs> LongPress;
 
+        System.Collections.Specialized.NotifyCollectionChangedEventHandler _picturesChanged;
+
         public Gallery()
         {
             InitializeComponent();
@@ -48,13 +50,16 @@ namespace MireRix.Demo.Components
                 if (newValue is ObservableCollection<GalleryPictureDTO> pictures)
                 {
                     var el = bindable as Gallery;
+                    // The grid and the handler belong to the previous collection.
+                    if (oldValue is ObservableCollection<GalleryPictureDTO> oldPictures) oldPictures.CollectionChanged -= el._picturesChanged;
+                    el.GalleryGrid.Children.Clear();
 
                     if (pictures.Count > 0)
                     {
                         el.AddItems(pictures.ToList(), false);
                     }
 
-                    pictures.CollectionChanged += (sender, e) =>
+                    pictures.CollectionChanged += el._picturesChanged = (sender, e) =>
                     {
                         if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Add)
                         {
@@ -67,10 +72,10 @@ namespace MireRix.Demo.Components
 
                             el.AddItems(newItems);
                         }
-                        else if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove)
+                        else if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove || e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Reset)
                         {
-                            // Removal rebuilds the whole grid from the current list, on the main
-                            // thread, without fading.
+                            // Removal and clearing rebuild the whole grid from the current list, on
+                            // the main thread, without fading.
                             Device.BeginInvokeOnMainThread(() =>
                             {
                                 el.GalleryGrid.Children.Clear();

@@ -53,7 +53,7 @@ namespace MireRix.Demo.Components
             {
                 Action = _action,
                 Rate = RatingControl.Value,
-                Comments = CommentsInput.Text,
+                Comments = Comments.IsVisible ? CommentsInput.Text : null,
                 Module = _module
             });
 

@@ -66,11 +66,11 @@ namespace MireRix.Demo.ViewModels
         public AuthenticationViewModel()
         {
             LoadQrCodeCommand = new Command(LoadQrCode);
-            // ValidateAccess is async void and is not awaited, so the alert closes before the
-            // validation call finishes.
+            // Access is validated only after a successful check. ValidateAccess is async void and is
+            // not awaited, so the alert closes before the validation call finishes.
             CloseAlertCommand = new Command(() =>
             {
-                ValidateAccess();
+                if (Authenticated) ValidateAccess();
                 AlertOpened = false;
             });
             FaceAuthenticateCommand = new Command(FaceAuthenticate);
@@ -95,6 +95,8 @@ namespace MireRix.Demo.ViewModels
             NavigationPage.SetHasNavigationBar(scanner, false);
             scanner.OnScanResult += (result) =>
             {
+                // The camera keeps reading frames until told to stop, so one code is taken once.
+                scanner.IsScanning = false;
                 // OnScanResult is raised off the UI thread, so navigation and bound property
                 // changes are marshalled back to the main thread.
                 Device.BeginInvokeOnMainThread(async () =>
@@ -159,6 +161,7 @@ namespace MireRix.Demo.ViewModels
             {
                 IsBusy = true;
                 TakePhotoView takePhotoView = new TakePhotoView(CameraOptions.Front);
+                takePhotoView.OnCancel += (s, e) => IsBusy = false;
 
                 // Runs once a picture is taken; a failed request, a missing response and a
                 // non-match all end in the same error alert.
@@ -198,8 +201,10 @@ namespace MireRix.Demo.ViewModels
                 IsBusy = true;
                 // The callback receives every captured buffer; the first one is dropped before
                 // verification, so with four buffers three are sent.
+                var captured = false;
                 var touchlessView = new TouchlessView((buffers) =>
                 {
+                    captured = true;
                     Device.BeginInvokeOnMainThread(async () =>
                     {
                         try
@@ -230,6 +235,11 @@ namespace MireRix.Demo.ViewModels
                         }
                     });
                 });
+                // Leaving the capture page without a capture ends the busy state here.
+                touchlessView.Disappearing += (s, e) =>
+                {
+                    if (!captured) IsBusy = false;
+                };
                 await App.GlobalNavigation.PushAsync(touchlessView);
             }
         }
@@ -245,8 +255,7 @@ namespace MireRix.Demo.ViewModels
         }
 
         /// <summary>
-        /// Skipped while another operation holds IsBusy; on failure the alert text is set but
-        /// AlertOpened is left unchanged.
+        /// Skipped while another operation holds IsBusy; a failure is shown in the alert.
         /// </summary>
         public async void ValidateAccess()
         {
@@ -262,6 +271,7 @@ namespace MireRix.Demo.ViewModels
                     AlertTitle = "Opss...";
                     AlertSubtitle = ex.Message;
                     AlertIcon = "icon_alert";
+                    AlertOpened = true;
                 }
                 finally
                 {

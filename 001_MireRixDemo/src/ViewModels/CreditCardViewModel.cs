@@ -89,7 +89,7 @@ namespace MireRix.Demo.ViewModels
                         throw new Exception(AppStrings.ErrorsCamera);
                     }
 
-                    var file = await CrossMedia.Current.TakePhotoAsync(new StoreCameraMediaOptions()
+                    using var file = await CrossMedia.Current.TakePhotoAsync(new StoreCameraMediaOptions()
                     {
                         CompressionQuality = 60
                     });

@@ -160,6 +160,7 @@ namespace MireRix.Demo.ViewModels
 
                 if (file != null)
                 {
+                    using var media = file;
                     using var ms = new MemoryStream();
                     using var stream = file.GetStream();
                     stream.CopyTo(ms);
@@ -190,7 +191,8 @@ namespace MireRix.Demo.ViewModels
             await System.Threading.Tasks.Task.Run(() =>
             {
                 var id = picture.Id;
-                Pictures.Remove(picture);
+                // The bound list is changed on the main thread only.
+                Device.BeginInvokeOnMainThread(() => Pictures.Remove(picture));
 
                 var repository = new PictureRepository();
                 repository.DeletePicture(id);

@@ -53,7 +53,8 @@ namespace MireRix.Demo.ViewModels
                 try
                 {
                     var id = user.Id;
-                    users.Remove(user);
+                    // The bound list is changed on the main thread only.
+                    Device.BeginInvokeOnMainThread(() => users.Remove(user));
                     var repository = new UsersRepository();
                     repository.DeleteUser(id);
 

@@ -63,6 +63,8 @@ namespace MireRix.Demo.ViewModels
                 // current page only if no alert was raised.
                 scanner.OnScanResult += result =>
                 {
+                    // The camera keeps reading frames until told to stop, so one code is taken once.
+                    scanner.IsScanning = false;
                     Device.BeginInvokeOnMainThread(async () =>
                     {
                         await App.GlobalNavigation.PopAsync();

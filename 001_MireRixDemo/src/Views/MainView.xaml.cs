@@ -93,7 +93,7 @@ namespace MireRix.Demo.Views
                     await Task.Delay(200);
                     await Task.WhenAll(
                         oldView.TranslateTo(200, -newView.TranslationY, 500, Easing.SinOut),
-                        newView.TranslateTo(0, -1, 500, Easing.SinIn));
+                        newView.TranslateTo(0, 0, 500, Easing.SinIn));
                     await Task.Delay(200);
                     (BindingContext as MainViewModel).MenuOpened = false;
                     // The old view is always at index 0 because the new one was appended after it,

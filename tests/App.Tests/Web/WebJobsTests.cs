@@ -26,9 +26,15 @@ namespace App.Tests.Web
         {
             using var app = AppDriver.Start();
             var client = NewClient();
-            app.Camera(Qr(AppDriver.TestKey + " " + client));
+            var pushed = 0;
+            ((NavigationPage)app.App.MainPage).Pushed += (sender, e) => pushed += e.Page is StartOnboarding ? 1 : 0;
+            app.Camera(Blank());
             app.Tap(AppStrings.WelcomeButton);
+            app.ScanTwice(Qr(AppDriver.TestKey + " " + client));
             app.RunUntil(() => app.CurrentPage is StartOnboarding);
+            app.Wait(3000);
+            Assert.Equal(1, pushed);
+            Assert.IsType<StartOnboarding>(Assert.Single(MireRix.Demo.App.GlobalNavigation.NavigationStack));
             Assert.Equal(AppDriver.TestKey, Preferences.Get("PreferencesApiKey", ""));
             Assert.Equal(client, Preferences.Get("ClientId", ""));
         }
@@ -287,9 +293,26 @@ namespace App.Tests.Web
             using var app = AppDriver.Start(AppDriver.TestKey, NewClient());
             var user = app.Seed("Ana", Face(1));
             app.OpenMenu("Authentication");
-            app.Camera(Qr(user.Id));
+            app.Camera(Blank());
             app.Tap(AppStrings.WelcomeButton);
+            app.ScanTwice(Qr(user.Id));
             app.RunUntil(() => app.CurrentPage is ValidationView);
+            var validation = app.CurrentPage;
+            app.Wait(1000);
+            Assert.Equal(new[] { typeof(MainView), typeof(ValidationView) }, MireRix.Demo.App.GlobalNavigation.NavigationStack.Select(page => page.GetType()));
+            Assert.Same(validation, app.CurrentPage);
+
+            app.Tap(AppStrings.DefaultsFace);
+            app.RunUntil(() => app.CurrentPage is TakePhotoView);
+            app.Back();
+            app.RunUntil(() => app.CurrentPage is ValidationView);
+            app.Tap(AppStrings.DefaultsFace);
+            app.TakePhoto(Face(2));
+            app.RunUntil(() => app.Screen.Contains(AppStrings.MultibiometricsLoginError));
+            app.Model<AuthenticationViewModel>().CloseAlertCommand.Execute(null);
+            app.Wait(1000);
+            Assert.DoesNotContain(Store.Authentications, a => a.ClientId == user.ClientId);
+
             app.Tap(AppStrings.DefaultsFace);
             app.TakePhoto(Face(1));
             app.RunUntil(() => app.Screen.Contains(AppStrings.AuthenticationSuccessTitle));

@@ -107,6 +107,14 @@ namespace App.Tests.Web
             app.Tap(AppStrings.TakePhotoConfirm);
         }
 
+        /// <summary>Once the QR scanner shows, the camera sees the code on two frames in a row.</summary>
+        public static void ScanTwice(this AppDriver app, string code)
+        {
+            app.RunUntil(() => app.CurrentPage is ZXing.Net.Mobile.Forms.ZXingScannerPage);
+            StandIn.Camera.StandInCamera.PointAt(code);
+            StandIn.Camera.StandInCamera.PointAt(code);
+        }
+
         public static byte[] Bytes(string path) => File.ReadAllBytes(path);
 
         /// <summary>A profile of the stored client, enrolled on the server and stored on the device, then listed.</summary>

@@ -35,8 +35,8 @@ namespace MireRix.Demo.Views.DriverLicense
         private async void OnDoneButtonClicked(object sender, EventArgs args)
         {
             croppedBitmap = photoCropper.CroppedBitmap;
-            SKImage image = SKImage.FromBitmap(croppedBitmap);
-            SKData data = image.Encode();
+            using SKImage image = SKImage.FromBitmap(croppedBitmap);
+            using SKData data = image.Encode();
             await Navigation.PopAsync();
             // The page is popped before the result is handed back, so the callback runs with this
             // page already off the stack.
