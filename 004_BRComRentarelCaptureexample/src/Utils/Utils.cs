@@ -21,15 +21,6 @@ namespace BR.Com.Rentarel.Captureexample.Utils
 	}
 }
 
-namespace BR.Com.Rentarel.Captureexample.UI.View
-{
-	[global::Android.Runtime.Register ("br/com/rentarel/captureexample/ui/view/TouchlessView", DoNotGenerateAcw=true)]
-	public class TouchlessView : global::Android.Views.View
-	{
-		protected TouchlessView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-	}
-}
-
 /// <summary>
 /// Callback from the hosting activity; the fragment already has every member it needs.
 /// </summary>
