@@ -69,38 +69,38 @@ namespace MireRix.Demo.Views.Captures
             await HideAlert(AnimateAlert);
             await Task.Delay(1000);
 
-            var w = Container.Width;
+            var containerWidth = Container.Width;
             // Thirteen ticks spread with SpaceBetween leave 12 equal gaps, so this is one tick
             // spacing. At a width of 240 it is 20, and the indicator moves 80 from the centre tick
             // 7 to tick 3.
-            var middle = w / 12;
+            var tickSpacing = containerWidth / 12;
 
             // This must be the same PrimaryColor the XAML gives ticks 5 to 9, so the colour
             // transitions start from the colours the ticks already show.
-            var color = (Color)Application.Current.Resources["PrimaryColor"];
-            var but = Color.White;
+            var primaryColor = (Color)Application.Current.Resources["PrimaryColor"];
+            var tickColor = Color.White;
 
             // This is the "too close" phase. Ticks 1 to 4 gain the highlight, ticks 6 to 9 lose
             // it, and tick 5 keeps it.
             await Task.WhenAll(
-                Indicator.TranslateTo(-(middle * 4), 0, 1000, Easing.CubicInOut),
+                Indicator.TranslateTo(-(tickSpacing * 4), 0, 1000, Easing.CubicInOut),
                 Hand.ScaleTo(1.5, 1000, Easing.CubicInOut),
                 Tick6.ScaleYTo(1, 1000, Easing.CubicInOut),
                 Tick7.ScaleYTo(1, 1000, Easing.CubicInOut),
                 Tick8.ScaleYTo(1, 1000, Easing.CubicInOut),
                 Tick9.ScaleYTo(1, 1000, Easing.CubicInOut),
-                Tick6.ColorTo(color, but, c => Tick6.BackgroundColor = c, 1000, Easing.CubicInOut),
-                Tick7.ColorTo(color, but, c => Tick7.BackgroundColor = c, 1000, Easing.CubicInOut),
-                Tick8.ColorTo(color, but, c => Tick8.BackgroundColor = c, 1000, Easing.CubicInOut),
-                Tick9.ColorTo(color, but, c => Tick9.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick6.ColorTo(primaryColor, tickColor, c => Tick6.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick7.ColorTo(primaryColor, tickColor, c => Tick7.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick8.ColorTo(primaryColor, tickColor, c => Tick8.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick9.ColorTo(primaryColor, tickColor, c => Tick9.BackgroundColor = c, 1000, Easing.CubicInOut),
                 Tick1.ScaleYTo(1.2, 1000, Easing.CubicInOut),
                 Tick2.ScaleYTo(1.2, 1000, Easing.CubicInOut),
                 Tick3.ScaleYTo(1.2, 1000, Easing.CubicInOut),
                 Tick4.ScaleYTo(1.2, 1000, Easing.CubicInOut),
-                Tick1.ColorTo(but, color, c => Tick1.BackgroundColor = c, 1000, Easing.CubicInOut),
-                Tick2.ColorTo(but, color, c => Tick2.BackgroundColor = c, 1000, Easing.CubicInOut),
-                Tick3.ColorTo(but, color, c => Tick3.BackgroundColor = c, 1000, Easing.CubicInOut),
-                Tick4.ColorTo(but, color, c => Tick4.BackgroundColor = c, 1000, Easing.CubicInOut)
+                Tick1.ColorTo(tickColor, primaryColor, c => Tick1.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick2.ColorTo(tickColor, primaryColor, c => Tick2.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick3.ColorTo(tickColor, primaryColor, c => Tick3.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick4.ColorTo(tickColor, primaryColor, c => Tick4.BackgroundColor = c, 1000, Easing.CubicInOut)
             );
 
             await Task.Delay(1000);
@@ -108,28 +108,28 @@ namespace MireRix.Demo.Views.Captures
             // TranslateTo sets an absolute offset, so this moves 8 gaps from tick 3 to tick 11,
             // and ticks 9 to 13 become the highlighted band.
             await Task.WhenAll(
-                Indicator.TranslateTo(middle * 4, 0, 1000, Easing.CubicInOut),
+                Indicator.TranslateTo(tickSpacing * 4, 0, 1000, Easing.CubicInOut),
                 Hand.ScaleTo(1, 1000, Easing.CubicInOut),
                 Tick1.ScaleYTo(1, 1000, Easing.CubicInOut),
                 Tick2.ScaleYTo(1, 1000, Easing.CubicInOut),
                 Tick3.ScaleYTo(1, 1000, Easing.CubicInOut),
                 Tick4.ScaleYTo(1, 1000, Easing.CubicInOut),
                 Tick5.ScaleYTo(1, 1000, Easing.CubicInOut),
-                Tick1.ColorTo(color, but, c => Tick1.BackgroundColor = c, 1000, Easing.CubicInOut),
-                Tick2.ColorTo(color, but, c => Tick2.BackgroundColor = c, 1000, Easing.CubicInOut),
-                Tick3.ColorTo(color, but, c => Tick3.BackgroundColor = c, 1000, Easing.CubicInOut),
-                Tick4.ColorTo(color, but, c => Tick4.BackgroundColor = c, 1000, Easing.CubicInOut),
-                Tick5.ColorTo(color, but, c => Tick5.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick1.ColorTo(primaryColor, tickColor, c => Tick1.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick2.ColorTo(primaryColor, tickColor, c => Tick2.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick3.ColorTo(primaryColor, tickColor, c => Tick3.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick4.ColorTo(primaryColor, tickColor, c => Tick4.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick5.ColorTo(primaryColor, tickColor, c => Tick5.BackgroundColor = c, 1000, Easing.CubicInOut),
                 Tick9.ScaleYTo(1.2, 1000, Easing.CubicInOut),
                 Tick10.ScaleYTo(1.2, 1000, Easing.CubicInOut),
                 Tick11.ScaleYTo(1.2, 1000, Easing.CubicInOut),
                 Tick12.ScaleYTo(1.2, 1000, Easing.CubicInOut),
                 Tick13.ScaleYTo(1.2, 1000, Easing.CubicInOut),
-                Tick9.ColorTo(but, color, c => Tick9.BackgroundColor = c, 1000, Easing.CubicInOut),
-                Tick10.ColorTo(but, color, c => Tick10.BackgroundColor = c, 1000, Easing.CubicInOut),
-                Tick11.ColorTo(but, color, c => Tick11.BackgroundColor = c, 1000, Easing.CubicInOut),
-                Tick12.ColorTo(but, color, c => Tick12.BackgroundColor = c, 1000, Easing.CubicInOut),
-                Tick13.ColorTo(but, color, c => Tick13.BackgroundColor = c, 1000, Easing.CubicInOut)
+                Tick9.ColorTo(tickColor, primaryColor, c => Tick9.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick10.ColorTo(tickColor, primaryColor, c => Tick10.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick11.ColorTo(tickColor, primaryColor, c => Tick11.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick12.ColorTo(tickColor, primaryColor, c => Tick12.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick13.ColorTo(tickColor, primaryColor, c => Tick13.BackgroundColor = c, 1000, Easing.CubicInOut)
             );
 
             await Task.Delay(1000);
@@ -143,18 +143,18 @@ namespace MireRix.Demo.Views.Captures
                 Tick11.ScaleYTo(1, 1000, Easing.CubicInOut),
                 Tick12.ScaleYTo(1, 1000, Easing.CubicInOut),
                 Tick13.ScaleYTo(1, 1000, Easing.CubicInOut),
-                Tick10.ColorTo(color, but, c => Tick10.BackgroundColor = c, 1000, Easing.CubicInOut),
-                Tick11.ColorTo(color, but, c => Tick11.BackgroundColor = c, 1000, Easing.CubicInOut),
-                Tick12.ColorTo(color, but, c => Tick12.BackgroundColor = c, 1000, Easing.CubicInOut),
-                Tick13.ColorTo(color, but, c => Tick13.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick10.ColorTo(primaryColor, tickColor, c => Tick10.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick11.ColorTo(primaryColor, tickColor, c => Tick11.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick12.ColorTo(primaryColor, tickColor, c => Tick12.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick13.ColorTo(primaryColor, tickColor, c => Tick13.BackgroundColor = c, 1000, Easing.CubicInOut),
                 Tick5.ScaleYTo(1.2, 1000, Easing.CubicInOut),
                 Tick6.ScaleYTo(1.2, 1000, Easing.CubicInOut),
                 Tick7.ScaleYTo(1.2, 1000, Easing.CubicInOut),
                 Tick8.ScaleYTo(1.2, 1000, Easing.CubicInOut),
-                Tick5.ColorTo(but, color, c => Tick5.BackgroundColor = c, 1000, Easing.CubicInOut),
-                Tick6.ColorTo(but, color, c => Tick6.BackgroundColor = c, 1000, Easing.CubicInOut),
-                Tick7.ColorTo(but, color, c => Tick7.BackgroundColor = c, 1000, Easing.CubicInOut),
-                Tick8.ColorTo(but, color, c => Tick8.BackgroundColor = c, 1000, Easing.CubicInOut)
+                Tick5.ColorTo(tickColor, primaryColor, c => Tick5.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick6.ColorTo(tickColor, primaryColor, c => Tick6.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick7.ColorTo(tickColor, primaryColor, c => Tick7.BackgroundColor = c, 1000, Easing.CubicInOut),
+                Tick8.ColorTo(tickColor, primaryColor, c => Tick8.BackgroundColor = c, 1000, Easing.CubicInOut)
             );
 
             await Task.Delay(1000);
