@@ -27,7 +27,7 @@ namespace MireRix.Demo.Components
                 // shown. The factory wraps the array in a fresh MemoryStream on each call, so the
                 // image can be decoded again.
                 if (newValue is byte[] newImage)
-                    (bindable as UserCard).AvatarControl.Source = Xamarin.Forms.ImageSource.FromStream(() => { return new System.IO.MemoryStream(newValue as byte[]); });
+                    (bindable as UserCard).AvatarControl.Source = Xamarin.Forms.ImageSource.FromStream(() => { return new System.IO.MemoryStream(newImage); });
             });
         /// <summary>
         /// These flags default to false, as the XAML icons start hidden. A change callback runs
