@@ -72,15 +72,15 @@ namespace MireRix.Demo.Components
                 var scale = selected ? 1.05 : 1;
                 // Each colour pair starts from the opposite state's colour. Selecting fades the
                 // background from white to PrimaryColor, and deselecting reverses it.
-                var fc = selected ? Color.White : (Color)Application.Current.Resources["PrimaryColor"];
-                var bc = selected ? (Color)Application.Current.Resources["PrimaryColor"] : Color.White;
-                var txc = selected ? (Color)Application.Current.Resources["TextColor"] : Color.White;
-                var toc = selected ? Color.White : (Color)Application.Current.Resources["TextColor"];
+                var cardFromColor = selected ? Color.White : (Color)Application.Current.Resources["PrimaryColor"];
+                var cardToColor = selected ? (Color)Application.Current.Resources["PrimaryColor"] : Color.White;
+                var textFromColor = selected ? (Color)Application.Current.Resources["TextColor"] : Color.White;
+                var textToColor = selected ? Color.White : (Color)Application.Current.Resources["TextColor"];
                 // None of the animations are awaited, so the scale and both colour fades run
                 // together.
                 control.ScaleTo(scale, length: 150, easing: Easing.SinInOut);
-                control.CardControl.ColorTo(fromColor: fc, toColor: bc, c => control.CardControl.BackgroundColor = c, easing: Easing.SinOut);
-                control.NameControl.ColorTo(fromColor: txc, toColor: toc, c => control.NameControl.TextColor = c, easing: Easing.SinOut);
+                control.CardControl.ColorTo(fromColor: cardFromColor, toColor: cardToColor, c => control.CardControl.BackgroundColor = c, easing: Easing.SinOut);
+                control.NameControl.ColorTo(fromColor: textFromColor, toColor: textToColor, c => control.NameControl.TextColor = c, easing: Easing.SinOut);
             });
         public event EventHandler<UserSelectEventArgs> Clicked;
         public event EventHandler<UserSelectEventArgs> LongPress;
