@@ -142,12 +142,12 @@ namespace MireRix.Demo.Components
                 // cell depends on parity so the square lands in the last full column pair.
                 var wideFrame = i == 1 || (i >= 2 && i == (oddCountChildren ? GalleryGrid.Children.Count - 1 : GalleryGrid.Children.Count - 2));
 
-                var add = GalleryGrid.Children.ElementAt(i);
+                var frame = GalleryGrid.Children.ElementAt(i);
 
-                add.HeightRequest = wideFrame ? _pictureWidth : (_pictureHeight - _cellSpacing);
+                frame.HeightRequest = wideFrame ? _pictureWidth : (_pictureHeight - _cellSpacing);
                 // Odd columns past the first row shift up so the staggered columns close the gap:
                 // (230 - 145) - 10 = 75 units higher when the picture width is 145.
-                add.TranslationY = i > 1 && i % 2 != 0 ? -((_pictureHeight - _pictureWidth) - _cellSpacing) : 0;
+                frame.TranslationY = i > 1 && i % 2 != 0 ? -((_pictureHeight - _pictureWidth) - _cellSpacing) : 0;
 
             }
 
