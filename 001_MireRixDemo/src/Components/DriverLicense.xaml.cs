@@ -27,8 +27,7 @@ namespace MireRix.Demo.Components
                 if (newValue != null) {
                     // The lambda decodes the Base64 face on every stream request; invalid Base64
                     // throws FormatException.
-                    var img = ImageSource.FromStream(() => new System.IO.MemoryStream(Convert.FromBase64String(data.CNH.Face)));
-                    el.ImageControl.Source = img;
+                    el.ImageControl.Source = ImageSource.FromStream(() => new System.IO.MemoryStream(Convert.FromBase64String(data.CNH.Face)));
                     el.NameControl.Text = data.CNH.Nome;
                     el.RgControl.Text = data.CNH.RG;
                     el.CpfControl.Text = data.CNH.CPF;
