@@ -170,9 +170,8 @@ namespace MireRix.Demo.ViewModels
                     try
                     {
                         var multibiometricsResp = await MultibiometricsService.VerifyFace(SelectedUser, e.Picture);
-                        var authenticate = multibiometricsResp.Person.Match;
 
-                        if (!authenticate)
+                        if (!multibiometricsResp.Person.Match)
                         {
                             // A non-match is turned into an exception so that it shares the error
                             // path with service failures.
@@ -214,9 +213,8 @@ namespace MireRix.Demo.ViewModels
                             await App.GlobalNavigation.PopAsync();
 
                             var multibiometricsResp = await MultibiometricsService.VerifyFinger(SelectedUser, buffers.ToList().Skip(1));
-                            var authenticate = multibiometricsResp.Person.Match;
 
-                            if (!authenticate)
+                            if (!multibiometricsResp.Person.Match)
                             {
                                 throw new System.Exception();
                             }
