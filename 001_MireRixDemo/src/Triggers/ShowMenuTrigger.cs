@@ -9,13 +9,13 @@ namespace MireRix.Demo.Triggers
         protected override void Invoke(VisualElement sender)
         {
             // Closed moves the menu 300 left and fades it out.
-            var translationDenpendsOnButtonPress = Opened ? 0d : -300;
-            var translationDenpendsOnOpacity = Opened ? 1d : 0;
+            var endTranslation = Opened ? 0d : -300;
+            var endOpacity = Opened ? 1d : 0;
 
             // Starts from the current values, so a repeat mid-animation continues from where the
             // menu is instead of jumping.
-            var translationAnimation = new Animation(v => sender.TranslationX = v, sender.TranslationX, translationDenpendsOnButtonPress, Easing.SinOut);
-            var opacityAnimation = new Animation(v => sender.Opacity = v, sender.Opacity, translationDenpendsOnOpacity, Easing.SinOut);
+            var translationAnimation = new Animation(v => sender.TranslationX = v, sender.TranslationX, endTranslation, Easing.SinOut);
+            var opacityAnimation = new Animation(v => sender.Opacity = v, sender.Opacity, endOpacity, Easing.SinOut);
 
             var animation = new Animation();
             // Both parts cover the whole 0 to 1 span, so slide and fade stay in step.
