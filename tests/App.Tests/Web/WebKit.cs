@@ -2,6 +2,7 @@
 // QR codes) saved in the test's data folder for the stand-in camera; taking a photo on the app's camera
 // page, enrolling a profile, signing in, opening a menu section.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using App.Tests.Support;
@@ -57,9 +58,14 @@ namespace App.Tests.Web
             }
         });
 
+        /// <summary>A QR code of the text that the scanner reads: ZXing's detector misses a few percent of clean
+        /// codes, so the first of the eight mask patterns whose code reads back is drawn.</summary>
         public static string Qr(string text)
         {
-            var matrix = new ZXing.QrCode.QRCodeWriter().encode(text, ZXing.BarcodeFormat.QR_CODE, 300, 300);
+            var matrix = Enumerable.Range(0, 8)
+                .Select(mask => new ZXing.QrCode.QRCodeWriter().encode(text, ZXing.BarcodeFormat.QR_CODE, 300, 300,
+                    new Dictionary<ZXing.EncodeHintType, object> { [ZXing.EncodeHintType.QR_MASK_PATTERN] = mask }))
+                .First(candidate => ReadsBack(candidate, text));
             return Picture(300, 300, c =>
             {
                 using var black = new SKPaint { Color = SKColors.Black };
@@ -74,6 +80,19 @@ namespace App.Tests.Web
                     }
                 }
             });
+        }
+
+        static bool ReadsBack(ZXing.Common.BitMatrix matrix, string text)
+        {
+            var pixels = new byte[300 * 300];
+            for (var y = 0; y < 300; y++)
+            {
+                for (var x = 0; x < 300; x++)
+                {
+                    pixels[y * 300 + x] = matrix[x, y] ? (byte)0 : (byte)255;
+                }
+            }
+            return new ZXing.BarcodeReaderGeneric().Decode(pixels, 300, 300, ZXing.RGBLuminanceSource.BitmapFormat.Gray8)?.Text == text;
         }
 
         static void DrawFace(SKCanvas canvas, float x, float y, float r)
